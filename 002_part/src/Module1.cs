@@ -27,9 +27,9 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+    internal unsafe static void* __onexitbegin_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitend_app_domain;
+    internal unsafe static void* __onexitend_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal unsafe static void* lockHandle;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -48,63 +48,63 @@ internal partial class Module1
     public unsafe static extern void* EncodePointer(void* Ptr);
 
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "OrphanAll"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void OrphanAll(std._Container_base0* p0);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "LocaleIdConstruct"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern std.locale.id* LocaleIdConstruct(std.locale.id* p0, uint p1);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "IosGood"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static extern bool IosGood(std.ios_base* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "IosFlags")]
     internal unsafe static extern int IosFlags(std.ios_base* p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "IosWidth"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern long IosWidth(std.ios_base* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "IosWidth"), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern long IosWidth(std.ios_base* p0, long p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamSetState")]
     internal unsafe static extern void StreamSetState(std.dh* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamRdbuf")]
     internal unsafe static extern std.cz* StreamRdbuf(std.dh* p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamFill"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern sbyte StreamFill(std.dh* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamTie")]
     internal unsafe static extern std.cf* StreamTie(std.dh* p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamOsfx"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void StreamOsfx(std.cf* p0);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamFlush"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern std.cf* StreamFlush(std.cf* p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreambufPutChar"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern int StreambufPutChar(std.cz* p0, sbyte p1);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreambufPutChars"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern long StreambufPutChars(std.cz* p0, sbyte* p1, long p2);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowBadAlloc"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void ThrowBadAlloc();
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowLengthError"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void ThrowLengthError(sbyte* p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "UncaughtException"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool UncaughtException();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern float Point3DMetric(Point3DClass* p0, Point3DClass* p1);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "exit"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void exit(int p0);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -113,82 +113,83 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern Point3DClass* Point3DConstruct(Point3DClass* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void Point3DDestruct(Point3DClass* p0);
+    internal unsafe static void Point3DDestruct(Point3DClass* i)
+    {
+    }
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowOutOfRange"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void ThrowOutOfRange(sbyte* p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetErrorText"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern sbyte* GetErrorText(int p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetSystemErrorText"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern sbyte* GetSystemErrorText(int p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "new"), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "new"), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* @new(uint p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "AllocateArray"), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* AllocateArray(uint p0);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxUnregisterExceptionObject"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxQueryExceptionSize"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int __CxxQueryExceptionSize();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxDetectRethrow"), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int __CxxDetectRethrow(void* p0);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "")]
+    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxRegisterExceptionObject")]
     internal unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxExceptionFilter"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "ExceptionCopy"), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern std.exception* ExceptionCopy(std.exception* p0, std.exception* p1);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.StdCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall, EntryPoint = "_CxxThrowException"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "")]
+    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "ExceptionPtrDestroy")]
     internal unsafe static extern void ExceptionPtrDestroy(void* p0);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCP120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "__ExceptionPtrCopy"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void __ExceptionPtrCopy(void* p0, void* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "delete")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "delete")]
     internal unsafe static extern void delete(void* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = ""), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "ExceptionDestroy"), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void ExceptionDestroy(std.exception* p0);
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void* memmove(void* p0, void* p1, uint p2);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_hypot"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern double _hypot(double p0, double p1);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern void* _getFiberPtrId();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_amsg_exit"), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void _amsg_exit(int p0);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern void __security_init_cookie();
 
-    [SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.StdCall, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall, EntryPoint = "Sleep"), MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void Sleep(uint p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "")]
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_cexit")]
     internal static extern void _cexit();
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "__FrameUnwindFilter"), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = ""), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("MSVCR120.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "terminate"), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     internal unsafe static extern void terminate();
 
     internal static double hypot(double __unnamed00, double __unnamed01)
@@ -2047,6 +2048,24 @@ internal partial class Module1
         }
     }
 
+    /// <summary>
+    /// The module's initializer: its start-up runs on the first use of Module1.
+    /// </summary>
+    [SecuritySafeCritical]
+    unsafe static Module1()
+    {
+        LanguageSupport languageSupport;
+        Module1.LanguageSupportConstruct(&languageSupport);
+        try
+        {
+            Module1.LanguageSupportInitialize(&languageSupport);
+        }
+        finally
+        {
+            Module1.LanguageSupportDestruct(&languageSupport);
+        }
+    }
+
     [SecurityCritical]
     internal unsafe static LanguageSupport* LanguageSupportConstruct(LanguageSupport* i)
     {
@@ -2144,7 +2163,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal unsafe static string MarshalledStringGet(jy* i)
     {
-        IntPtr handle = (IntPtr)*(int*)i;
+        IntPtr handle = (IntPtr)(*(int*)i);
         GCHandle gchandle = (GCHandle)handle;
         return (string)gchandle.Target;
     }
@@ -2351,7 +2370,7 @@ internal partial class Module1
                             }
                             catch (OutOfMemoryException)
                             {
-                                IntPtr new_size3 = new IntPtr((int)((*__pexit_list_size << 2) + 8u));
+                                IntPtr new_size3 = new IntPtr((int)((*__pexit_list_size << 2) + 16u));
                                 IntPtr ptr2 = new IntPtr(pBegin);
                                 IntPtr value = Marshal.ReAllocHGlobal(ptr2, new_size3);
                                 IntPtr intPtr3 = value;
