@@ -49,9 +49,11 @@ public unsafe class StdLibraryTests
         Module1.StringAssign(shortString, Data(copy));
         Assert.Equal("a string longer than sixteen bytes", Text(shortString));
 
+        sbyte* block = Data(longString);
         Module1.StringDestruct(longString);
         Assert.Equal(15, *(int*)((nint)longString + 20));
         Assert.Equal("", Text(longString));
+        Assert.Equal((nint)block, (nint)Module1.@new(33u));
     }
 
     [Fact]
