@@ -44,16 +44,4 @@ public class ProcGenAPITests
         Assert.Contains("Error (CS", error.Message);
         Assert.Same(compiled, api.assembly);
     }
-
-    [Fact]
-    public void AScriptWithoutMainDoesNotCompile()
-    {
-        ProcGenAPI api = new ProcGenAPI();
-
-        InvalidOperationException error = Assert.Throws<InvalidOperationException>(
-            () => api.LoadAndCompile(WriteScript("no-main.cs", "namespace Architecture { public class ArchitectureObject { } }")));
-
-        Assert.Contains("Error (CS", error.Message);
-        Assert.Null(api.assembly);
-    }
 }

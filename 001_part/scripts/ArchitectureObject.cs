@@ -24,10 +24,5 @@ namespace Architecture
             vertices.Add(Tuple.Create(entryX, entryY, 0.0, 2));
             return vertices;
         }
-
-        // LoadAndCompile builds an executable, so the script needs an entry point.
-        public static void Main()
-        {
-        }
     }
 }

@@ -63,9 +63,8 @@ public class ProcGenAPI
                     objCompilerParameters.ReferencedAssemblies.Add("CSArchitectureProcGenLibrary.dll");
 
                     objCompilerParameters.GenerateInMemory = true;
-                    // GenerateExecutable requires the script to define an entry point, even though
-                    // only GenerateArchitecture is called.
-                    objCompilerParameters.GenerateExecutable = true;
+                    // A library: only GenerateArchitecture is called, so the script needs no entry point.
+                    objCompilerParameters.GenerateExecutable = false;
 
 
                     CSharpCodeProvider cs = objCSharpCodePrivoder;
